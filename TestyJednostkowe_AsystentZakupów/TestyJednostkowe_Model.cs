@@ -62,6 +62,16 @@ namespace TestyJednostkowe_AsystentZakupów
         }
 
         [TestMethod]
+        [ExpectedException(typeof(Exception))]
+        public void TestMetodyDodajDlaSumyPrzekraczającejLimit()
+        {
+            Model model = new Model(limit, sumaPoczątkowa);
+            // 950 is within the limit by itself, but 100 + 950 = 1050 is over it.
+            decimal dodawana = 950;
+            model.Dodaj(dodawana);
+        }
+
+        [TestMethod]
         public void TestMetodySprawdźKwotę()
         {
             Model model = new Model(limit, sumaPoczątkowa);
